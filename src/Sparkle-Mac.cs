@@ -15,7 +15,7 @@ namespace Sparkle {
 	[BaseType (typeof(NSObject))]
 	[ModelAttribute]
 	[Protocol]
-	interface SUUpdaterDelegate {
+	public interface SUUpdaterDelegate {
 		// -(BOOL)updaterMayCheckForUpdates:(SUUpdater * _Nonnull)updater;
 		[BindingImpl (BindingImplOptions.Optimizable)]
 		[Export ("updaterMayCheckForUpdates:")]
@@ -126,7 +126,7 @@ namespace Sparkle {
 	[BaseType (typeof(NSObject))]
 	[ModelAttribute]
 	[Protocol]
-	interface SUVersionComparison {
+	public interface SUVersionComparison {
 		// -(NSComparisonResult)compareVersion:(NSString * _Nonnull)versionA toVersion:(NSString * _Nonnull)versionB;
 		[BindingImpl (BindingImplOptions.Optimizable)]
 		[Export ("compareVersion:toVersion:")]

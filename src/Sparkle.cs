@@ -677,4 +677,111 @@ namespace Sparkle {
 			}
 		}
 	} /* class SUAppcastItem */
+
+	/// <summary>
+	/// Managed wrapper over the native SUUpdater class. It checks the feed that its delegate names
+	/// and reports what it finds to that delegate.
+	/// </summary>
+	[Register ("SUUpdater", true)]
+	public unsafe class SUUpdater : NSObject {
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		const string selCheckForUpdateInformation = "checkForUpdateInformation";
+		static readonly IntPtr selCheckForUpdateInformationHandle = Selector.GetHandle ("checkForUpdateInformation");
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		const string selDelegate = "delegate";
+		static readonly IntPtr selDelegateHandle = Selector.GetHandle ("delegate");
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		const string selSetDelegate_ = "setDelegate:";
+		static readonly IntPtr selSetDelegate_Handle = Selector.GetHandle ("setDelegate:");
+
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		static readonly IntPtr class_ptr = Class.GetHandle ("SUUpdater");
+
+		public override IntPtr ClassHandle { get { return class_ptr; } }
+
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		[Export ("init")]
+		public SUUpdater ()
+			: base (NSObjectFlag.Empty)
+		{
+			IsDirectBinding = GetType ().Assembly == global::SUAppcast.Messaging.this_assembly;
+			if (IsDirectBinding) {
+				InitializeHandle (global::SUAppcast.Messaging.IntPtr_objc_msgSend (this.Handle, Selector.GetHandle ("init")), "init");
+			} else {
+				InitializeHandle (global::SUAppcast.Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("init")), "init");
+			}
+		}
+
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		protected SUUpdater (NSObjectFlag t) : base (t)
+		{
+			IsDirectBinding = GetType ().Assembly == global::SUAppcast.Messaging.this_assembly;
+		}
+
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		protected internal SUUpdater (IntPtr handle) : base (handle)
+		{
+			IsDirectBinding = GetType ().Assembly == global::SUAppcast.Messaging.this_assembly;
+		}
+
+		// -(void)checkForUpdateInformation;
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		[Export ("checkForUpdateInformation")]
+		public virtual void CheckForUpdateInformation ()
+		{
+			// Checks the feed and tells only the delegate: no UI is shown.
+			if (IsDirectBinding) {
+				if (Runtime.IsARM64CallingConvention)
+					global::SUAppcast.Messaging.void_objc_msgSend (this.Handle, selCheckForUpdateInformationHandle);
+				else
+					global::SUAppcast.Messaging.void_objc_msgSend (this.Handle, selCheckForUpdateInformationHandle);
+			} else {
+				if (Runtime.IsARM64CallingConvention)
+					global::SUAppcast.Messaging.void_objc_msgSendSuper (this.SuperHandle, selCheckForUpdateInformationHandle);
+				else
+					global::SUAppcast.Messaging.void_objc_msgSendSuper (this.SuperHandle, selCheckForUpdateInformationHandle);
+			}
+		}
+
+		// @property (weak) id<SUUpdaterDelegate> _Nullable delegate;
+		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
+		[NullAllowed]
+		public virtual SUUpdaterDelegate Delegate {
+			[Export ("delegate")]
+			get {
+				NSObject ret;
+				if (IsDirectBinding) {
+					if (Runtime.IsARM64CallingConvention)
+						ret = Runtime.GetNSObject<NSObject> (global::SUAppcast.Messaging.IntPtr_objc_msgSend (this.Handle, selDelegateHandle));
+					else
+						ret = Runtime.GetNSObject<NSObject> (global::SUAppcast.Messaging.IntPtr_objc_msgSend (this.Handle, selDelegateHandle));
+				} else {
+					if (Runtime.IsARM64CallingConvention)
+						ret = Runtime.GetNSObject<NSObject> (global::SUAppcast.Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, selDelegateHandle));
+					else
+						ret = Runtime.GetNSObject<NSObject> (global::SUAppcast.Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, selDelegateHandle));
+				}
+				return ret as SUUpdaterDelegate;
+			}
+			[Export ("setDelegate:")]
+			set {
+				// The native property is weak: the app keeps its delegate alive.
+				IntPtr nsvalue = value == null ? IntPtr.Zero : ((NSObject) value).Handle;
+				if (IsDirectBinding) {
+					if (Runtime.IsARM64CallingConvention)
+						global::SUAppcast.Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetDelegate_Handle, nsvalue);
+					else
+						global::SUAppcast.Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetDelegate_Handle, nsvalue);
+				} else {
+					if (Runtime.IsARM64CallingConvention)
+						global::SUAppcast.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetDelegate_Handle, nsvalue);
+					else
+						global::SUAppcast.Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetDelegate_Handle, nsvalue);
+				}
+			}
+		}
+	} /* class SUUpdater */
 }
