@@ -53,6 +53,7 @@ namespace Sparkle.Tests {
 			Assert.Equal ("2.0", item.DisplayVersionString);
 			Assert.True (item.IsDeltaUpdate);
 			Assert.False (item.IsInformationOnlyUpdate);
+			Assert.Equal (1u, item.DeltaUpdates.Count);
 			Assert.Equal ("https://example.com/100-200.delta", item.DeltaUpdates ["100"].ToString ());
 			Assert.Same (dict, item.PropertiesDictionary);
 		}
