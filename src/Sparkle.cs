@@ -119,14 +119,14 @@ namespace Sparkle {
 		const string selContentLength = "contentLength";
 		static readonly IntPtr selContentLengthHandle = Selector.GetHandle ("contentLength");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		const string selCriticalUpdate = "criticalUpdate";
-		static readonly IntPtr selCriticalUpdateHandle = Selector.GetHandle ("criticalUpdate");
+		const string selCriticalUpdate = "isCriticalUpdate";
+		static readonly IntPtr selCriticalUpdateHandle = Selector.GetHandle ("isCriticalUpdate");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 		const string selDateString = "dateString";
 		static readonly IntPtr selDateStringHandle = Selector.GetHandle ("dateString");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		const string selDeltaUpdate = "deltaUpdate";
-		static readonly IntPtr selDeltaUpdateHandle = Selector.GetHandle ("deltaUpdate");
+		const string selDeltaUpdate = "isDeltaUpdate";
+		static readonly IntPtr selDeltaUpdateHandle = Selector.GetHandle ("isDeltaUpdate");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 		const string selDeltaUpdates = "deltaUpdates";
 		static readonly IntPtr selDeltaUpdatesHandle = Selector.GetHandle ("deltaUpdates");
@@ -140,8 +140,8 @@ namespace Sparkle {
 		const string selInfoURL = "infoURL";
 		static readonly IntPtr selInfoURLHandle = Selector.GetHandle ("infoURL");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		const string selInformationOnlyUpdate = "informationOnlyUpdate";
-		static readonly IntPtr selInformationOnlyUpdateHandle = Selector.GetHandle ("informationOnlyUpdate");
+		const string selInformationOnlyUpdate = "isInformationOnlyUpdate";
+		static readonly IntPtr selInformationOnlyUpdateHandle = Selector.GetHandle ("isInformationOnlyUpdate");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 		const string selInitWithDictionary_ = "initWithDictionary:";
 		static readonly IntPtr selInitWithDictionary_Handle = Selector.GetHandle ("initWithDictionary:");
@@ -152,8 +152,8 @@ namespace Sparkle {
 		const string selItemDescription = "itemDescription";
 		static readonly IntPtr selItemDescriptionHandle = Selector.GetHandle ("itemDescription");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		const string selMacOsUpdate = "macOsUpdate";
-		static readonly IntPtr selMacOsUpdateHandle = Selector.GetHandle ("macOsUpdate");
+		const string selMacOsUpdate = "isMacOSUpdate";
+		static readonly IntPtr selMacOsUpdateHandle = Selector.GetHandle ("isMacOSUpdate");
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
 		const string selMaximumSystemVersion = "maximumSystemVersion";
 		static readonly IntPtr selMaximumSystemVersionHandle = Selector.GetHandle ("maximumSystemVersion");
@@ -425,11 +425,11 @@ namespace Sparkle {
 
 		// @property (readonly, assign, nonatomic, getter = isCriticalUpdate) BOOL criticalUpdate;
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		[Export ("criticalUpdate")]
+		[Export ("isCriticalUpdate")]
 		public virtual bool IsCriticalUpdate {
-			// Exported under the property name "criticalUpdate", not its getter
-			// "isCriticalUpdate". Both name the same native getter, because the selector here is
-			// the property name.
+			// Exported under its getter "isCriticalUpdate", not the property name
+			// "criticalUpdate". The native class answers only the getter, so the selector here is
+			// the getter.
 			get {
 				if (IsDirectBinding) {
 					if (Runtime.IsARM64CallingConvention)
@@ -447,7 +447,7 @@ namespace Sparkle {
 
 		// @property (readonly, assign, nonatomic, getter = isDeltaUpdate) BOOL deltaUpdate;
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		[Export ("deltaUpdate")]
+		[Export ("isDeltaUpdate")]
 		public virtual bool IsDeltaUpdate {
 			// Reports whether this entry is a partial (delta) update. The available deltas
 			// themselves are read from DeltaUpdates.
@@ -468,9 +468,9 @@ namespace Sparkle {
 
 		// @property (readonly, assign, nonatomic, getter = isInformationOnlyUpdate) BOOL informationOnlyUpdate;
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		[Export ("informationOnlyUpdate")]
+		[Export ("isInformationOnlyUpdate")]
 		public virtual bool IsInformationOnlyUpdate {
-			// Exported under the property name "informationOnlyUpdate", as with the other BOOL
+			// Exported under its getter "isInformationOnlyUpdate", as with the other BOOL
 			// flags.
 			get {
 				if (IsDirectBinding) {
@@ -489,10 +489,10 @@ namespace Sparkle {
 
 		// @property (readonly, assign, nonatomic, getter = isMacOSUpdate) BOOL macOsUpdate;
 		[BindingImpl (BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
-		[Export ("macOsUpdate")]
+		[Export ("isMacOSUpdate")]
 		public virtual bool IsMacOSUpdate {
-			// The managed name IsMacOSUpdate differs in casing from the selector "macOsUpdate".
-			// The selector string must keep the native spelling.
+			// The native property "macOsUpdate" differs in casing from its getter "isMacOSUpdate".
+			// The selector string must keep the getter's native spelling.
 			get {
 				if (IsDirectBinding) {
 					if (Runtime.IsARM64CallingConvention)

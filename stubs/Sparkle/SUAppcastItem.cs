@@ -21,10 +21,10 @@ namespace SparkleFramework {
 		[Export ("minimumSystemVersion")] string MinimumSystemVersion { get; set; }
 		[Export ("maximumSystemVersion")] string MaximumSystemVersion { get; set; }
 		[Export ("osString")] string OSString { get; set; }
-		[Export ("criticalUpdate")] bool CriticalUpdate { get; set; }
-		[Export ("deltaUpdate")] bool DeltaUpdate { get; set; }
-		[Export ("informationOnlyUpdate")] bool InformationOnlyUpdate { get; set; }
-		[Export ("macOsUpdate")] internal bool MacOsUpdate { get; private set; }
+		[Export ("isCriticalUpdate")] bool CriticalUpdate { get; set; }
+		[Export ("isDeltaUpdate")] bool DeltaUpdate { get; set; }
+		[Export ("isInformationOnlyUpdate")] bool InformationOnlyUpdate { get; set; }
+		[Export ("isMacOSUpdate")] internal bool MacOsUpdate { get; private set; }
 		[Export ("deltaUpdates")] NSDictionary DeltaUpdates { get; set; }
 		[Export ("propertiesDictionary")] NSDictionary PropertiesDictionary { get; set; }
 
